@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no members, so it adds no behaviour.
+/// </summary>
+public class DropButtonScript : MonoBehaviour
+{
+    
+
+}
