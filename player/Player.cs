@@ -48,7 +48,9 @@ public static class Player
     {
         line = line.Trim();
         if (line.Length == 0 || line.StartsWith("#")) return "";
-        var a = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        // A name with spaces goes in double quotes: show "RayCasting Object".
+        var a = System.Text.RegularExpressions.Regex.Matches(line, "\"([^\"]*)\"|(\\S+)")
+            .Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToArray();
         o.WriteLine("> " + line);
         try
         {

@@ -14,15 +14,16 @@ public static partial class Scenes
     {
         if (Engine.SceneNames.Count > 0) return;
         Engine.Register("ManuBackUp", ManuBackUp);
-        Engine.Register("GamePlayUpDateWorking", null);
+        Engine.Register("GamePlayUpDateWorking", GamePlayUpDateWorking);
         Engine.Register("menu", null);
         Engine.Register("GamePlay01", null);
     }
 
-    static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = null)
+    static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = null, Vector3? at = null)
     {
         var go = new GameObject(name);
         if (parent != null) go.transform.parent = parent.transform;
+        go.transform.localPosition = at ?? Vector3.zero;
         go.SetActive(active);
         if (tag != null) go.tag = tag;
         return go;
@@ -56,6 +57,19 @@ public static partial class Scenes
             return art;
         }
         return null;
+    }
+
+    static BoxCollider Box(GameObject go, float size, bool trigger = false)
+    {
+        var box = go.AddComponent<BoxCollider>();
+        box.size = new Vector3(size, size, size);
+        box.isTrigger = trigger;
+        return box;
+    }
+
+    static Text Text(string name, GameObject parent)
+    {
+        return Obj(name, parent).AddComponent<Text>();
     }
 
     // An inspector value of a private [SerializeField].

@@ -82,7 +82,7 @@ public class ManuBackUpTests : Play
             Assert.True(Shown("AllPrefebs2") && !Shown("AllPrefebs0"));
             Assert.Equal(i, Pref("LevelSelection"));
             Engine.EndOfFrame();
-            Assert.Contains("'GamePlayUpDateWorking' couldn't be loaded", Log.ToString());
+            Assert.Equal("GamePlayUpDateWorking", Engine.SceneName);
         }
     }
 
