@@ -15,7 +15,7 @@ public static partial class Scenes
         if (Engine.SceneNames.Count > 0) return;
         Engine.Register("ManuBackUp", ManuBackUp);
         Engine.Register("GamePlayUpDateWorking", GamePlayUpDateWorking);
-        Engine.Register("menu", null);
+        Engine.Register("menu", () => Art(Obj("menu").AddComponent<menu>()));
         Engine.Register("GamePlay01", null);
     }
 
