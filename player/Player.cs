@@ -118,7 +118,7 @@ public static class Player
 
     static GameObject Find(string name, TextWriter o)
     {
-        var go = Engine.Find(name, false);
+        var go = Engine.Find(name, true) ?? Engine.Find(name, false);
         if (go == null) o.WriteLine("this scene holds no " + name);
         return go;
     }

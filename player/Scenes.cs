@@ -16,7 +16,7 @@ public static partial class Scenes
         Engine.Register("ManuBackUp", ManuBackUp);
         Engine.Register("GamePlayUpDateWorking", GamePlayUpDateWorking);
         Engine.Register("menu", () => Art(Obj("menu").AddComponent<menu>()));
-        Engine.Register("GamePlay01", null);
+        Engine.Register("GamePlay01", GamePlay01);
     }
 
     static GameObject Obj(string name, GameObject parent = null, bool active = true, string tag = null, Vector3? at = null)

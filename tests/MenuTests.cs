@@ -60,7 +60,7 @@ public class MenuTests : Play
         Do("wait 0.8");
         Assert.Equal("menu", Engine.SceneName);
         Do("wait 0.3");
-        Assert.Contains("'GamePlay01' couldn't be loaded", Log.ToString());
+        Assert.Equal("GamePlay01", Engine.SceneName);
     }
 
     [Fact]

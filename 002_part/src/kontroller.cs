@@ -125,8 +125,8 @@ public class kontroller : MonoBehaviour
 
 	public void BetteryFull()
 	{
-		// Refills mission 0's time regardless of the current mission.
-		taem[0] = 181;
+		// Refills the current mission's time to its full length.
+		taem[desi_lvl] = ctaem[desi_lvl];
 		Debug.Log("Betry your :" + btry);
 	}
 	public void NextButton()
@@ -180,7 +180,7 @@ public class kontroller : MonoBehaviour
 		if(cobj!= null)
 		{
 			// While chichi is set, the down ray in Update will not pick anything up, so the item
-			// being released is not grabbed again.
+			// being released is not grabbed again; it is cleared once the ray meets nothing.
 			chichi = true;
 			// The Rigidbody removed on pickup is added back so the released item falls under
 			// physics.
@@ -256,7 +256,6 @@ public class kontroller : MonoBehaviour
 				     }
 				}
 			}
-				chichi = false;
 		}
 	}
 	public void Awake() {
@@ -343,6 +342,8 @@ public class kontroller : MonoBehaviour
 			ctaem[i] = taem[i];
 
 		sahi_phenka = false;
+		// The HUD shows health from "HealthAmount".
+		PlayerPrefs.SetInt("HealthAmount",HealthFull);
 		cam_state = PlayerPrefs.GetInt("cam_state",0);
 		for(int i =0;i<5;i++)
 		{
@@ -396,7 +397,6 @@ public class kontroller : MonoBehaviour
 		ttr-=Time.unscaledDeltaTime;
 		if(ttr<1)
 			Application.LoadLevel(Application.loadedLevelName);
-		Application.LoadLevel(Application.loadedLevelName);
 
 	}
 
@@ -437,7 +437,7 @@ public class kontroller : MonoBehaviour
 		}
 		else
 		{
-			if(taem[desi_lvl]<1)
+			if((taem[desi_lvl]<1)&&(!isgo))
 			{
 			fade_in();
 			ttr=6;
@@ -606,6 +606,8 @@ if(cam_state == 2)
 				pakro(Hit2.transform.gameObject);
 			}
 			}
+			if(Hit2.transform==null)
+				chichi = false;
 			if(!unn)
 			{
 				if(!app)
