@@ -56,7 +56,7 @@ public static class Player
         {
             Run(a, o);
         }
-        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException)
         {
             o.WriteLine("cannot read \"" + line + "\"; see the README for the commands");
         }
@@ -141,8 +141,14 @@ public static class Player
             var p = method.GetParameters()[0].ParameterType;
             args = new[] { p == typeof(string) ? arg : p == typeof(GameObject) ? (object)Engine.Find(arg, false) : Convert.ChangeType(arg, p, Inv) };
         }
-        var result = method.Invoke(script, args);
-        if (result is IEnumerator routine) script.StartCoroutine(routine);
+        try
+        {
+            if (method.Invoke(script, args) is IEnumerator routine) script.StartCoroutine(routine);
+        }
+        catch (TargetInvocationException e)
+        {
+            Debug.LogError(e.InnerException);
+        }
         Engine.EndOfFrame();
     }
 

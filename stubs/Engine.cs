@@ -80,7 +80,7 @@ namespace StandIn
         }
 
         // Every object but those kept by DontDestroyOnLoad goes, then the scene is built and woken.
-        public static void LoadNow(int index)
+        static void LoadNow(int index)
         {
             pendingLoad = -1;
             foreach (var go in objects.Where(o => o.transform.parent == null && !o.keep).ToList()) DestroyNow(go);

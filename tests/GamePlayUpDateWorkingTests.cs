@@ -127,6 +127,8 @@ public class GamePlayUpDateWorkingTests : Play
     {
         Start(1);
         PickUp("Glass");
+        Do("contact Glass Floor", "apart Glass Floor", "wait 0.1");
+        Assert.False(MissionFaileCoding.Fail || Shown("TwoObject0"));
         Do("call RayCastingForDetect.DropButton", "contact Glass Floor", "wait 0.1");
         Assert.True(MissionFaileCoding.Fail);
         Assert.False(Obj("Glass").GetComponent<BoxCollider>().enabled);

@@ -29,10 +29,12 @@ public abstract class Play
         Assert.True(Player.Start(scene, TextWriter.Null));
     }
 
+    // A script's exception is logged as an error, as the engine does: none may happen.
     protected string Do(params string[] lines)
     {
         var o = new StringWriter();
         foreach (var line in lines) Player.Execute(line, o);
+        Assert.DoesNotContain("ERROR: System.", Log.ToString());
         return o.ToString();
     }
 

@@ -22,13 +22,11 @@ namespace UnityEngine
         public Collision(Collider other) { collider = other; }
         public Collider collider { get; }
         public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
     }
 
     public struct RaycastHit
     {
         public Transform transform { get; internal set; }
-        public float distance { get; internal set; }
     }
 
     public class Rigidbody : Component
@@ -80,7 +78,7 @@ namespace UnityEngine
                 }
                 if (miss || inside || tmin > maxDistance || tmin >= best) continue;
                 best = tmin;
-                hit = new RaycastHit { transform = go.transform, distance = tmin };
+                hit = new RaycastHit { transform = go.transform };
             }
             return hit.transform != null;
         }
