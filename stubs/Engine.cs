@@ -65,7 +65,7 @@ namespace StandIn
         }
 
         // A deactivated object's coroutines stop.
-        internal static void Deactivated(GameObject go) =>
+        internal static void Deactivated() =>
             routines.RemoveAll(r => !r.owner.gameObject.activeInHierarchy);
 
         public static int IndexOf(string name) => scenes.FindIndex(s => s.name == name);

@@ -26,7 +26,10 @@ public class GamePlay01Tests : Play
     bool Blinks(string texture)
     {
         for (int i = 0; i < 30; i++)
-            if (Do("wait 0.04") != null && Gui.Contains("texture " + texture)) return true;
+        {
+            Do("wait 0.04");
+            if (Gui.Contains("texture " + texture)) return true;
+        }
         return false;
     }
 
@@ -83,7 +86,7 @@ public class GamePlay01Tests : Play
         Start();
         PickUp("remote");
         Assert.Equal("chain", Obj("remote").transform.parent.name);
-        Assert.False(Obj("/lvls0/remote/marker") != null && Shown("marker"));
+        Assert.False(Obj("remote").transform.GetChild(0).gameObject.activeSelf);
         Assert.Contains("[sound] smaster plays pick", Log.ToString());
         Assert.True(Shown("drop_remote"));
         Assert.True(Blinks("drop_to_target"));

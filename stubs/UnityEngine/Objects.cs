@@ -60,7 +60,7 @@ namespace UnityEngine
             bool was = activeInHierarchy;
             active = value;
             if (!was && activeInHierarchy) Engine.Activated(this);
-            else if (was && !activeInHierarchy) Engine.Deactivated(this);
+            else if (was && !activeInHierarchy) Engine.Deactivated();
         }
 
         public T GetComponent<T>() where T : class
