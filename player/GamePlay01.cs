@@ -103,5 +103,8 @@ public static partial class Scenes
             k.smf = cam.AddComponent<SmoothFollow>();
         }
         Obj("drone_chunav").AddComponent<drone_chunav>().drones = drones;
+        // What kontroller.MakeActiveObject looks up by path.
+        Obj("MCaim");
+        Obj("Next");
     }
 }

@@ -39,6 +39,8 @@ public static class Player
         Engine.RequestLoad(index);
         Engine.EndOfFrame();
         if (Engine.SceneIndex != index) return false;
+        // As Unity's player does, Start and the first frame run before anything shows.
+        Engine.Frame();
         o.WriteLine("scene " + scene + " started");
         return true;
     }

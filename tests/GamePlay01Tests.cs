@@ -148,13 +148,13 @@ public class GamePlay01Tests : Play
     [Fact]
     public void F5_the_last_item_completes_the_level_then_bonus_rounds_and_the_end()
     {
-        Start(("desi_lvl", 6), ("lvl_chota", 5));
-        foreach (var item in Scenes.Targets[0].Take(5)) Object.Destroy(Obj(item));
-        Do("wait 0.04");
+        // As the menu starts page one's last tile.
+        Start(("desi_lvl", 6), ("lvl_chota", 5), ("unlvls", 5));
         Deliver("shoe", "drop_shoe");
         Assert.Contains("LEVEL complete", Log.ToString());
         Do("wait 1.1");
         Assert.True(Shown("bonus_obj7") && Shown("bonus_rec7") && !Shown("lvls0") && !Shown("lvls1"));
+        Do("wait 1.5");
         foreach (var apple in new[] { "apple_d", "apple_e", "apple_f" })
         {
             Do($"contact magnet {apple}", $"contact {apple} \"fruit basket apple_d apple_e apple_f\"", "key F", "wait 0.1");
@@ -162,13 +162,12 @@ public class GamePlay01Tests : Play
         Assert.Equal(3, Pref("7"));
         Do("wait 1.1");
         Assert.True(Shown("lvls1") && !Shown("bonus_obj7"));
+        Assert.Contains("texture otps8", Gui);
         Do("wait 1.5");
         Assert.Contains("label \"book\"", Gui);
 
         Engine.Reset();
         Start(("lvl", 2), ("desi_lvl", 22), ("lvl_chota", 5));
-        foreach (var item in Scenes.Targets[2].Take(5)) Object.Destroy(Obj(item));
-        Do("wait 0.04");
         Deliver("glasses", "drop_glasses");
         Do("wait 1.1");
         Do("contact magnet dinner_plate", "contact dinner_plate \"dining table dinner_plate apple_g\"", "key F", "wait 0.1");
@@ -217,6 +216,8 @@ public class GamePlay01Tests : Play
         Assert.Contains("label \"01:30\"", Gui);
         Assert.Contains("label \"100%\"", Gui);
         var first = Obj("lamp");
+        Do("call kontroller.MakeActiveObject");
+        Assert.True(Shown("/MCaim") && Shown("/Next"));
         Do("call kontroller.NextButton", "wait 0.1");
         Assert.NotSame(first, Obj("lamp"));
     }

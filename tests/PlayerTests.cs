@@ -13,4 +13,12 @@ public class PlayerTests : Play
         Assert.Contains("no command fly", Do("fly"));
         Assert.False(Shown("UnlockGameObject"));
     }
+
+    [Fact]
+    public void The_first_command_comes_after_the_scene_s_Start_and_first_frame()
+    {
+        Begin("ManuBackUp");
+        Do("call Main_Manu_Script.PlayBtn", "wait 0.1");
+        Assert.True(Shown("AllPrefebs3") && !Shown("AllPrefebs0"));
+    }
 }

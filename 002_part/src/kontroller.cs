@@ -358,6 +358,12 @@ public class kontroller : MonoBehaviour
 				lvls_rec[i].SetActive(false);
 			}
 		}
+		// A level started from a later tile counts the missions before it as delivered: their
+		// items leave the group, so cc reaches 0 when the level's last mission is dropped.
+		for(int i = 0;i<lvl_chota;i++)
+			for(int j = 0;j< lvls[lvl].transform.childCount;j++)
+				if(lvls[lvl].transform.GetChild(j).gameObject.name.Contains(lvls_rec[lvl].transform.GetChild(i).gameObject.name.Substring(5)))
+					Destroy(lvls[lvl].transform.GetChild(j).gameObject);
 		cb_cam.SetActive(true);
 
 		can_play = true;
