@@ -9,7 +9,7 @@ public static partial class Scenes
     static readonly Vector3[] Spawns = { new Vector3(67, 12, 17), new Vector3(80, 14, 19), new Vector3(94, 14, 21) };
 
     // The items of level pages 0 to 2, one a mission, in the order of the page's tiles.
-    public static readonly string[][] Targets =
+    static readonly string[][] Targets =
     {
         new[] { "remote", "cushion", "vase", "lamp", "clock", "shoe" },
         new[] { "book", "pen", "mug", "phone", "cap", "ball" },

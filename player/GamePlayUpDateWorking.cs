@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     // RayCastingForDetect's item names, in Main_Script's order: Kitchen, Room, ComputerTable.
-    public static readonly string[][] Items =
+    static readonly string[][] Items =
     {
         new[] { "Bottel", "Glass", "ParentKnife", "ParentFruitBox", "ParentJuice", "ParentPlate" },
         new[] { "ParentBottelLive", "ParentCan", "ParentMug", "ParentGlassLive", "ParentMagzine", "ParentBookLive" },

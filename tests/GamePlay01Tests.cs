@@ -43,7 +43,6 @@ public class GamePlay01Tests : Play
     public void F1_a_mission_starts_with_its_card_then_the_hud()
     {
         Begin("GamePlay01");
-        Do("wait 0.1");
         Assert.Contains("texture otps0", Gui);
         Assert.True(Shown("/lvls0/remote/marker") && !Shown("/lvls0/cushion/marker"));
         Do("wait 1.5");

@@ -10,7 +10,6 @@ public class GamePlayUpDateWorkingTests : Play
     void Start(int level, int drone = 0)
     {
         Begin("GamePlayUpDateWorking", ("LevelSelection", level), ("DroneModelPrefs", drone));
-        Do("wait 0.1");
     }
 
     static string Text(string name) => Obj(name).GetComponent<Text>().text;

@@ -12,7 +12,6 @@ public class ManuBackUpTests : Play
     public void M1_menu_buttons_switch_the_panels()
     {
         Begin("ManuBackUp");
-        Do("wait 0.1");
         Assert.Equal(new[] { true, false, false, false, false }, Panels());
         Do("call Main_Manu_Script.GO_FAQ_Buttton");
         Assert.Equal(new[] { false, true, false, false, false }, Panels());
@@ -26,7 +25,7 @@ public class ManuBackUpTests : Play
     public void M2_level_pages_and_locks()
     {
         Begin("ManuBackUp");
-        Do("wait 0.1", "call Main_Manu_Script.PlayBtn");
+        Do("call Main_Manu_Script.PlayBtn");
         Assert.True(Shown("Panel0") && !Shown("Panel1") && !Shown("Panel2"));
         Do("call LevelSelevtion.NextPenal01");
         Assert.True(Shown("Panel1") && !Shown("Panel0"));
@@ -52,7 +51,7 @@ public class ManuBackUpTests : Play
     public void M3_the_unlock_board_asks_for_an_ad_and_key_A_grants_the_level()
     {
         Begin("ManuBackUp");
-        Do("wait 0.1", "call LevelSelevtion.ShowUnLockBoard 3");
+        Do("call LevelSelevtion.ShowUnLockBoard 3");
         Assert.True(Shown("UnlockGameObject"));
         Do("press UnlockButton", "wait 0.1");
         Assert.False(Shown("UnlockGameObject"));
@@ -77,7 +76,6 @@ public class ManuBackUpTests : Play
         {
             Engine.Reset();
             Begin("ManuBackUp");
-            Do("wait 0.1");
             typeof(Main_Manu_Script).GetMethod(handlers[i]).Invoke(Script<Main_Manu_Script>(), null);
             Assert.True(Shown("AllPrefebs2") && !Shown("AllPrefebs0"));
             Assert.Equal(i, Pref("LevelSelection"));
@@ -90,7 +88,6 @@ public class ManuBackUpTests : Play
     public void M5_the_drone_store_shows_one_model_and_stores_the_choice()
     {
         Begin("ManuBackUp");
-        Do("wait 0.1");
         bool[] Models() => Enumerable.Range(0, 3).Select(i => Obj("DroneModels" + i).activeSelf).ToArray();
         Assert.Equal(new[] { true, true, true }, Models());
         Assert.DoesNotContain(Enumerable.Range(0, 3), i => Obj("DroneModelsLock" + i).activeSelf);
@@ -114,7 +111,7 @@ public class ManuBackUpTests : Play
     public void M6_exit_asks_the_activity_to_exit_and_the_player_ends()
     {
         Begin("ManuBackUp");
-        Do("wait 0.1", "call Main_Manu_Script.Exit");
+        Do("call Main_Manu_Script.Exit");
         Assert.Contains("[android] currentActivity.Exit()", Log.ToString());
         Assert.True(Engine.QuitRequested);
     }

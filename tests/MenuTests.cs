@@ -14,7 +14,6 @@ public class MenuTests : Play
     public void U1_title_buttons_open_their_screens_and_escape_backs_out()
     {
         Begin("menu");
-        Do("wait 0.1");
         Assert.Contains("texture title", Gui);
         Assert.Contains("button play_btn", Gui);
         Tap(10 + 48, 10 + 48);
@@ -37,7 +36,6 @@ public class MenuTests : Play
     public void U2_level_pages_locks_stars_and_an_open_tile_loads_the_game()
     {
         Begin("menu", ("unlvls", 4), ("0", 3), ("1", 2), ("4", 1), ("5", 7));
-        Do("wait 0.1");
         Tap(1000, 500);
         var stars = GUI.LastFrame.Where(l => l.StartsWith("texture star")).ToArray();
         Assert.Equal(new[] { "on", "on", "on", "on", "on", "off", "on", "off", "off" },
@@ -67,7 +65,6 @@ public class MenuTests : Play
     public void U3_the_store_sells_drones_for_stars_and_selects_them()
     {
         Begin("menu", ("0", 3), ("1", 3), ("2", 3), ("kharcha_pani", 2));
-        Do("wait 0.1");
         Tap(1000, 600);
         Assert.Contains("label \"Total Stars : 7\"", Gui);
         Assert.Contains("texture selected", Gui);
