@@ -263,6 +263,9 @@ namespace StandIn
         internal static void Schedule(MonoBehaviour owner, string method, float delay, float rate) =>
             timers.Add(new Timer { owner = owner, method = method, at = now + delay, rate = rate });
 
+        internal static void Unschedule(MonoBehaviour owner, string method) =>
+            timers.RemoveAll(t => t.owner == owner && t.method == method);
+
         internal class Routine
         {
             public MonoBehaviour owner;

@@ -84,6 +84,25 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
+    public void G3_an_item_dropped_twice_then_picked_up_again_is_held_until_dropped()
+    {
+        Start(1);
+        PickUp("Glass");
+        Do("call RayCastingForDetect.DropButton", "wait 1", "call RayCastingForDetect.DropButton", "wait 3.1");
+        // It has landed back on the counter.
+        var glass = Obj("Glass").GetComponent<Rigidbody>();
+        glass.velocity = Vector3.zero;
+        Do("move Glass 2 -5.3 -3");
+        PickUp("Glass");
+        var held = glass.velocity;
+        // A reset of the second drop would fall due at the last of these frames, 4 s after it.
+        Do("wait 0.8");
+        Assert.Equal(held, glass.velocity);
+        Do("call RayCastingForDetect.DropButton", "wait 0.1");
+        Assert.Null(Obj("Glass").transform.parent);
+    }
+
+    [Fact]
     public void G3_an_item_that_was_not_dropped_does_not_count()
     {
         Start(1);
@@ -195,6 +214,8 @@ public class GamePlayUpDateWorkingTests : Play
         Assert.Equal(-5.2f, Y("Drone"), 1);
         Do("move Drone 0 -1.5 0", "slider Controller 1", "wait 0.1");
         Assert.InRange(Y("Drone"), -2.6f, -2.4f);
+        Do("move Drone 0 -15.5 0", "slider Controller -0.9", "wait 1");
+        Assert.InRange(Y("Drone"), -15.5f, -14f);
         Do("call SliderUpDown.MUSUP", "wait 0.04");
         Assert.Equal(0, Obj("Controller").GetComponent<Slider>().value);
 
@@ -218,6 +239,8 @@ public class GamePlayUpDateWorkingTests : Play
         Do("call SwitchingCamera.SwitchCamInSide", "wait 0.04");
         Assert.True(Shown("CamInside0"));
         Do("call TimeCam.CamBtnPress");
+        Assert.Equal(0.1f, Time.timeScale);
+        Do("call TimeCam.CamBtnUp", "wait 0.5", "call TimeCam.CamBtnPress", "wait 1");
         Assert.Equal(0.1f, Time.timeScale);
         Do("call TimeCam.CamBtnUp", "wait 3");
         Assert.Equal(1f, Time.timeScale, 0.05f);

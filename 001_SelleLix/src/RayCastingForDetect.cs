@@ -48,7 +48,7 @@ public class RayCastingForDetect : MonoBehaviour {
         Flage = false;
         ObjectPicked = null;
         // Instruction 0 stays up for 5.4 s of scaled time before OffTutorailPhase switches to
-        // instruction 1.
+        // instruction 1, unless a pickup comes first.
         Insctruction[0].SetActive(true);
         Invoke("OffTutorailPhase",5.4f);
         ObjetRectOff();
@@ -128,6 +128,8 @@ public class RayCastingForDetect : MonoBehaviour {
             {
                 ObjectPicked = objectHit.transform.name;
                 objectHit.transform.parent = raycastObject.transform;
+                // Gravity that a drop turned on goes off again while the object is carried.
+                objectHit.transform.GetComponent<Rigidbody>().useGravity = false;
                                 Debug.Log("Player's Grand parent: " + objectHit.transform.parent.name);
                     // On level 0 a pickup swaps to the second arrow. Other levels keep both arrows
                     // hidden.
@@ -141,8 +143,9 @@ public class RayCastingForDetect : MonoBehaviour {
                         FollowArrowTwo[1].SetActive(false);
                         FollowArrowTwo[0].SetActive(false);
                     }
-                // If the pickup happens within 3.4 s of Start, this fires before OffTutorailPhase
-                // (5.4 s), which then switches back to instruction 1.
+                // A pickup before OffTutorailPhase (5.4 s) cancels it, so the tutorial does not
+                // go back to instruction 1.
+                CancelInvoke("OffTutorailPhase");
                 Invoke("OffTutorailPhaseTwo",2f);
                         
             }
@@ -495,18 +498,18 @@ public class RayCastingForDetect : MonoBehaviour {
     }
     /// <summary>
     /// Releases the carried object so that gravity takes it. The object must have a Rigidbody.
-    /// Nothing happens while ObjectPicked is null.
+    /// Nothing happens while ObjectPicked is null or the cooldown runs.
     /// </summary>
     public void DropButton()
     {
         Debug.Log("The Object Which Picked By RayCasting : " + ObjectPicked);
 
-        if(ObjectPicked != null) 
+        if(ObjectPicked != null && Flage == false) 
         {   
             GameObject.Find(ObjectPicked).transform.parent = null;
             GameObject.Find(ObjectPicked).GetComponent<Rigidbody>().useGravity = true;
-            // ObjectPicked stays set during the cooldown, so pressing drop again reruns the
-            // release and schedules another reset. Invoke runs on scaled time, so a pause
+            // ObjectPicked stays set during the cooldown, but a second press does nothing then, so
+            // only one reset is pending. Invoke runs on scaled time, so a pause
             // (timeScale 0) also holds the 4 s cooldown.
             Flage = true;
             Invoke("OffFlageAfter4Sec",4);

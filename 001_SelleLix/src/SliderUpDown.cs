@@ -45,7 +45,7 @@ using UnityEngine.UI;
             // above 0, it is pushed down 0.5 per frame.
             if(SliderFlage == true)
             {
-                if(Drone.transform.position.y < -15f && SliderValueUpDownWorkig >= 0f )
+                if(Drone.transform.position.y < -15f)
                 {
                     Vector3 positiontwo = Drone.transform.position;
                     positiontwo.y += 0.5f;

@@ -11,7 +11,8 @@ public class TimeCam : MonoBehaviour {
 	
 	public void CamBtnPress()
     {
-        // Slows time to a tenth while held.
+        // Slows time to a tenth while held, and stops a ramp back that is still running.
+        timevar = false;
         Time.timeScale = 0.1f;
     }
     /// <summary>

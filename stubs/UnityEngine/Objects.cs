@@ -127,6 +127,7 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) => Engine.Schedule(this, methodName, time, -1);
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Engine.Schedule(this, methodName, time, repeatRate);
+        public void CancelInvoke(string methodName) => Engine.Unschedule(this, methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
     }
