@@ -77,6 +77,8 @@ public static partial class Scenes
             Receptacle(rec + " " + string.Join(" ", items), bonusRecs[mission], spawn + new Vector3(0, -1, -8), true);
         }
 
+        var mcaim = Obj("MCaim", active: false);
+        var next = Obj("Next", active: false);
         var drones = new GameObject[5];
         for (int d = 0; d < 5; d++)
         {
@@ -98,13 +100,12 @@ public static partial class Scenes
             k.cb_cam = cam;
             k.cb_ka_baap = rig;
             k.chain = chain;
+            k.MCaim = mcaim;
+            k.Next = next;
             k.power_taqat = 2;
             k.mcam = cam.AddComponent<AudioSource>();
             k.smf = cam.AddComponent<SmoothFollow>();
         }
         Obj("drone_chunav").AddComponent<drone_chunav>().drones = drones;
-        // What kontroller.MakeActiveObject looks up by path.
-        Obj("MCaim");
-        Obj("Next");
     }
 }

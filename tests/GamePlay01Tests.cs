@@ -215,6 +215,7 @@ public class GamePlay01Tests : Play
         Assert.Contains("label \"01:30\"", Gui);
         Assert.Contains("label \"100%\"", Gui);
         var first = Obj("lamp");
+        Assert.False(Shown("/MCaim") || Shown("/Next"));
         Do("call kontroller.MakeActiveObject");
         Assert.True(Shown("/MCaim") && Shown("/Next"));
         Do("call kontroller.NextButton", "wait 0.1");

@@ -23,6 +23,9 @@ public class kontroller : MonoBehaviour
 	public GameObject cb_cam;
 	public GameObject cb_ka_baap;
 	public GameObject chain;
+	// Set from the scene: GameObject.Find does not find them while they are inactive.
+	public GameObject MCaim;
+	public GameObject Next;
 
 	string pos_handle = "lounge";
 
@@ -147,8 +150,8 @@ public class kontroller : MonoBehaviour
 	}
 	public void MakeActiveObject()
 	{
-		GameObject.Find("/MCaim").SetActive(true);
-		GameObject.Find("/Next").SetActive(true);
+		MCaim.SetActive(true);
+		Next.SetActive(true);
 	}
 
 	public float PingPong (float aValue, float aMin, float aMax)
@@ -1238,13 +1241,13 @@ fade_in();
 
 			GUI.DrawTexture(new Rect(180,100,33,33),power_bg);
 			GUI.Label(new Rect(223,105,100,33),btry.ToString("F0") + "%",ls);
-			GUI.DrawTexture(new Rect(180,100,33,33),Health_bg);
-			GUI.Label(new Rect(323,105,100,33),PlayerPrefs.GetInt("HealthAmount")+"%",ls);
+			GUI.DrawTexture(new Rect(554,100,33,33),Health_bg);
+			GUI.Label(new Rect(588,105,100,33),PlayerPrefs.GetInt("HealthAmount")+"%",ls);
 
 			GUI.DrawTexture(new Rect(820,100,33,33),power_bg);
 			GUI.Label(new Rect(863,105,100,33),btry.ToString("F0") + "%",ls);
-			GUI.DrawTexture(new Rect(820,100,33,33),Health_bg);
-			GUI.Label(new Rect(1000,105,100,33),PlayerPrefs.GetInt("HealthAmount")+"%",ls);
+			GUI.DrawTexture(new Rect(1194,100,33,33),Health_bg);
+			GUI.Label(new Rect(1228,105,100,33),PlayerPrefs.GetInt("HealthAmount")+"%",ls);
 
 			GUI.DrawTexture(new Rect(320,100,34,33),star_bg);
 			GUI.Label(new Rect(360,105,100,33),tstars+"",ls);
