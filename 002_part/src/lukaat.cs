@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using System.Runtime.CompilerServices;
 
 [Serializable]
 public class lukaat : MonoBehaviour

@@ -13,8 +13,8 @@ public class pd_sounds : MonoBehaviour {
     /// Needs an AudioSource on this same object. PlayOneShot lets clips overlap rather than cut
     /// each other off.
     /// </summary>
-    public virtual void smaster(UnityEngine.AudioClip atp) {
-           ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(atp);
+    public virtual void smaster(AudioClip atp) {
+           GetComponent<AudioSource>().PlayOneShot(atp);
     }
     public virtual void Main() {
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using UnityEngine;
 
 [Serializable]
@@ -10,20 +9,20 @@ public class rec_script : MonoBehaviour {
     }
     public virtual void Update() {
     }
-    public virtual void OnTriggerEnter(UnityEngine.Collider other) {
-        if (((UnityEngine.GameObject)other.gameObject).tag.Equals("pick")) {
+    public virtual void OnTriggerEnter(Collider other) {
+        if (other.gameObject.tag.Equals("pick")) {
             // Substring test: a zone named "drop_box" accepts an item named "box". Objects not
             // tagged "pick" leave the flag untouched.
-            if (((UnityEngine.Object)gameObject).name.Contains(((UnityEngine.Object)((UnityEngine.GameObject)other.gameObject)).name)) {
+            if (gameObject.name.Contains(other.gameObject.name)) {
                 kontroller.sahi_phenka = true;
             } else {
                 kontroller.sahi_phenka = false;
             }
         }
     }
-    public virtual void OnTriggerExit(UnityEngine.Collider other) {
+    public virtual void OnTriggerExit(Collider other) {
         // Any "pick" item leaving clears the flag, even one that never matched this zone.
-        if (((UnityEngine.GameObject)other.gameObject).tag.Equals("pick")) {
+        if (other.gameObject.tag.Equals("pick")) {
             kontroller.sahi_phenka = false;
         }
     }
