@@ -40,7 +40,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F1_a_mission_starts_with_its_card_then_the_hud()
+    public void a_mission_starts_with_its_card_then_the_hud()
     {
         Begin("GamePlay01");
         Assert.Contains("texture otps0", Gui);
@@ -54,7 +54,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F2_the_axes_fly_turn_and_stop_the_drone_and_C_cycles_the_camera()
+    public void the_axes_fly_turn_and_stop_the_drone_and_C_cycles_the_camera()
     {
         Start();
         Do("axis Vertical 1", "wait 1");
@@ -80,7 +80,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F3_the_down_ray_or_the_magnet_carries_an_item_and_the_hud_tells_target_from_wrong()
+    public void the_down_ray_or_the_magnet_carries_an_item_and_the_hud_tells_target_from_wrong()
     {
         Start();
         PickUp("remote");
@@ -99,7 +99,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F4_a_drop_on_the_receptacle_completes_the_mission_with_stars()
+    public void a_drop_on_the_receptacle_completes_the_mission_with_stars()
     {
         Start(("unlvls", 0));
         Deliver("remote", "drop_remote");
@@ -119,7 +119,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F4_a_drop_anywhere_else_puts_the_item_back_with_its_marker()
+    public void a_drop_anywhere_else_puts_the_item_back_with_its_marker()
     {
         Start();
         PickUp("remote");
@@ -131,7 +131,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F4_fewer_stars_for_less_time_left_and_the_best_is_kept()
+    public void fewer_stars_for_less_time_left_and_the_best_is_kept()
     {
         Start(("0", 3));
         Do("wait 120");
@@ -145,7 +145,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F5_the_last_item_completes_the_level_then_bonus_rounds_and_the_end()
+    public void the_last_item_completes_the_level_then_bonus_rounds_and_the_end()
     {
         // As the menu starts page one's last tile.
         Start(("desi_lvl", 6), ("lvl_chota", 5), ("unlvls", 5));
@@ -178,7 +178,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F6_time_out_shows_the_picture_stops_time_and_reloads()
+    public void time_out_shows_the_picture_stops_time_and_reloads()
     {
         Start();
         Do("wait 178.5");
@@ -195,7 +195,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F7_pause_its_buttons_next_and_battery_refill()
+    public void pause_its_buttons_next_and_battery_refill()
     {
         Start();
         Do("call kontroller.puse", "wait 0.1");
@@ -223,7 +223,7 @@ public class GamePlay01Tests : Play
     }
 
     [Fact]
-    public void F8_the_drone_chosen_in_the_store_is_the_one_that_flies()
+    public void the_drone_chosen_in_the_store_is_the_one_that_flies()
     {
         Start(("dnum", 2));
         Assert.Equal(new[] { false, false, true, false, false }, Enumerable.Range(1, 5).Select(i => Shown("Drone" + i)));

@@ -29,7 +29,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G1_the_chosen_item_body_and_pointing_arrow_show()
+    public void the_chosen_item_body_and_pointing_arrow_show()
     {
         Start(3, 1);
         var shown = new[] { "Kitchen", "Room", "ComputerTable" }.SelectMany(r => Enumerable.Range(0, 6).Select(k => r + k)).Where(Shown);
@@ -44,7 +44,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G2_the_magnet_ray_picks_the_item_up()
+    public void the_magnet_ray_picks_the_item_up()
     {
         Start(1);
         PickUp("Glass");
@@ -59,7 +59,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G2_on_level_0_a_pickup_swaps_the_follow_arrows()
+    public void on_level_0_a_pickup_swaps_the_follow_arrows()
     {
         Start(0);
         Assert.True(Shown("FollowArrowTwo0") && !Shown("FollowArrowTwo1"));
@@ -68,7 +68,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G3_a_delivered_item_completes_the_mission_once()
+    public void a_delivered_item_completes_the_mission_once()
     {
         Start(1);
         PickUp("Glass");
@@ -84,7 +84,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G3_an_item_dropped_twice_then_picked_up_again_is_held_until_dropped()
+    public void an_item_dropped_twice_then_picked_up_again_is_held_until_dropped()
     {
         Start(1);
         PickUp("Glass");
@@ -103,7 +103,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G3_an_item_that_was_not_dropped_does_not_count()
+    public void an_item_that_was_not_dropped_does_not_count()
     {
         Start(1);
         PickUp("Glass");
@@ -113,7 +113,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G4_next_unlocks_the_level_two_past_and_the_menu_shows_it()
+    public void next_unlocks_the_level_two_past_and_the_menu_shows_it()
     {
         Start(1);
         Deliver("Glass");
@@ -124,7 +124,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G4_the_menu_button_never_takes_the_level_past_17_and_restart_reloads()
+    public void the_menu_button_never_takes_the_level_past_17_and_restart_reloads()
     {
         Start(17);
         Deliver("ParentBookComputer");
@@ -141,7 +141,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G5_a_dropped_item_on_the_floor_fails_and_the_fail_buttons_reset()
+    public void a_dropped_item_on_the_floor_fails_and_the_fail_buttons_reset()
     {
         Start(1);
         PickUp("Glass");
@@ -160,7 +160,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G5_battery_health_and_time_running_out_fail_the_mission()
+    public void battery_health_and_time_running_out_fail_the_mission()
     {
         Start(0);
         Do("wait 99");
@@ -183,7 +183,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G6_battery_health_and_time_show_and_refill()
+    public void battery_health_and_time_show_and_refill()
     {
         Start(0);
         Do("wait 1");
@@ -203,7 +203,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G7_the_held_slider_moves_the_drone_within_its_limits()
+    public void the_held_slider_moves_the_drone_within_its_limits()
     {
         Start(0);
         Do("call SliderUpDown.mouseDn", "slider Controller 0.5", "wait 1");
@@ -230,7 +230,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G8_cameras_switch_and_slow_motion_wears_off()
+    public void cameras_switch_and_slow_motion_wears_off()
     {
         Start(0);
         Assert.True(Shown("CamInside0") && !Shown("CamInside1"));
@@ -247,7 +247,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G9_trigger_hints_show_and_hide_as_written()
+    public void trigger_hints_show_and_hide_as_written()
     {
         Start(0);
         Assert.False(Shown("/DropTriger/textforcam") || Shown("/TextCamOn/animation"));
@@ -264,7 +264,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G9_bottel_text_health_image_and_arrow()
+    public void bottel_text_health_image_and_arrow()
     {
         Start(0);
         Do("wait 2.8");
@@ -278,7 +278,7 @@ public class GamePlayUpDateWorkingTests : Play
     }
 
     [Fact]
-    public void G10_motion_of_the_base_propellers_and_swarm()
+    public void motion_of_the_base_propellers_and_swarm()
     {
         Start(0);
         var swarm = Obj("SwarmCenter").transform.eulerAngles.y;

@@ -9,7 +9,7 @@ public class ManuBackUpTests : Play
     static bool[] Panels() => Enumerable.Range(0, 5).Select(i => Shown("AllPrefebs" + i)).ToArray();
 
     [Fact]
-    public void M1_menu_buttons_switch_the_panels()
+    public void menu_buttons_switch_the_panels()
     {
         Begin("ManuBackUp");
         Assert.Equal(new[] { true, false, false, false, false }, Panels());
@@ -22,7 +22,7 @@ public class ManuBackUpTests : Play
     }
 
     [Fact]
-    public void M2_level_pages_and_locks()
+    public void level_pages_and_locks()
     {
         Begin("ManuBackUp");
         Do("call Main_Manu_Script.PlayBtn");
@@ -48,7 +48,7 @@ public class ManuBackUpTests : Play
     }
 
     [Fact]
-    public void M3_the_unlock_board_asks_for_an_ad_and_key_A_grants_the_level()
+    public void the_unlock_board_asks_for_an_ad_and_key_A_grants_the_level()
     {
         Begin("ManuBackUp");
         Do("call LevelSelevtion.ShowUnLockBoard 3");
@@ -67,7 +67,7 @@ public class ManuBackUpTests : Play
     }
 
     [Fact]
-    public void M4_each_item_handler_stores_its_level_and_asks_for_the_gameplay()
+    public void each_item_handler_stores_its_level_and_asks_for_the_gameplay()
     {
         string[] handlers = { "BottelBtnWork", "GlassButton", "KnifeButton", "FruitButton", "JuiceButton", "PlateButton",
             "BottleButtonLiving", "CanButtonLiving", "CoffeeButtonLiving", "GlassButtonLiving", "MagzineButtonLiving", "BookButtonLiving",
@@ -85,7 +85,7 @@ public class ManuBackUpTests : Play
     }
 
     [Fact]
-    public void M5_the_drone_store_shows_one_model_and_stores_the_choice()
+    public void the_drone_store_shows_one_model_and_stores_the_choice()
     {
         Begin("ManuBackUp");
         bool[] Models() => Enumerable.Range(0, 3).Select(i => Obj("DroneModels" + i).activeSelf).ToArray();
@@ -108,7 +108,7 @@ public class ManuBackUpTests : Play
     }
 
     [Fact]
-    public void M6_exit_asks_the_activity_to_exit_and_the_player_ends()
+    public void exit_asks_the_activity_to_exit_and_the_player_ends()
     {
         Begin("ManuBackUp");
         Do("call Main_Manu_Script.Exit");

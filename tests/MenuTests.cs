@@ -11,7 +11,7 @@ public class MenuTests : Play
     void Tap(int x, int y) => Do($"click {x} {y}", "wait 0.1");
 
     [Fact]
-    public void U1_title_buttons_open_their_screens_and_escape_backs_out()
+    public void title_buttons_open_their_screens_and_escape_backs_out()
     {
         Begin("menu");
         Assert.Contains("texture title", Gui);
@@ -33,7 +33,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void U2_level_pages_locks_stars_and_an_open_tile_loads_the_game()
+    public void level_pages_locks_stars_and_an_open_tile_loads_the_game()
     {
         Begin("menu", ("unlvls", 4), ("0", 3), ("1", 2), ("4", 1), ("5", 7));
         Tap(1000, 500);
@@ -62,7 +62,7 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void U3_the_store_sells_drones_for_stars_and_selects_them()
+    public void the_store_sells_drones_for_stars_and_selects_them()
     {
         Begin("menu", ("0", 3), ("1", 3), ("2", 3), ("kharcha_pani", 2));
         Tap(1000, 600);
