@@ -1,5 +1,5 @@
 // The player: does the Unity player's part for the game. It starts a scene, runs the frame loop
-// of the engine stand-in, and takes typed commands, one a line (../shared/PLAYER.md).
+// of the engine stand-in, and takes typed commands, one a line; README.md lists them.
 using System;
 using System.Collections;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stand-in of the Unity engine (not Unity's code): objects, components, scripts and transforms,
-// with the life cycle that the game's scripts rely on (../shared/ENGINE.md, items 1, 2 and 5).
+// with the life cycle that the game's scripts rely on.
 using System;
 using System.Collections;
 using System.Collections.Generic;
