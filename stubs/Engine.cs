@@ -154,9 +154,10 @@ namespace StandIn
                 }
             }
             toDestroy.Clear();
+            if (pendingLoad >= 0) LoadNow(pendingLoad);
+            // Invokes and coroutines of destroyed objects, the old scene's too, stop.
             timers.RemoveAll(t => t.owner.destroyed);
             routines.RemoveAll(r => r.owner.destroyed);
-            if (pendingLoad >= 0) LoadNow(pendingLoad);
         }
 
         static List<MonoBehaviour> ActiveScripts() =>
@@ -302,7 +303,6 @@ namespace StandIn
             const double eps = 1e-6;
             foreach (var t in timers.ToList())
             {
-                if (t.owner.destroyed) { timers.Remove(t); continue; }
                 if (now + eps < t.at) continue;
                 if (t.rate < 0) timers.Remove(t);
                 else t.at += t.rate;
